@@ -433,6 +433,13 @@ namespace StudyNotes
 
                 proc.StartInfo.UseShellExecute = true;
                 proc.StartInfo.FileName        = ReferenceTextBox.Text;
+                // Mono's shell execute never reaches the desktop's opener, so it is called here.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    proc.StartInfo.UseShellExecute = false;
+                    proc.StartInfo.FileName        = "xdg-open";
+                    proc.StartInfo.Arguments       = "'" + ReferenceTextBox.Text.Replace("'", "'\\''") + "'";
+                }
 
                 try
                 {

@@ -19,9 +19,9 @@ namespace StudyNotes
         {            
             db_source = Application.UserAppDataPath;
             // Drops the last folder of UserAppDataPath so the database sits one level up from it.
-            int x = db_source.LastIndexOf('\\');
+            int x = db_source.LastIndexOf(Path.DirectorySeparatorChar);
             db_source = db_source.Substring(0,x);
-            db_source = db_source + "\\" + DB_FILE;
+            db_source = db_source + Path.DirectorySeparatorChar + DB_FILE;
             // Tables are created only when the file is absent; an existing file is assumed to
             // already hold both tables.
             if( !File.Exists(db_source) )

@@ -115,7 +115,7 @@ namespace StudyNotes
             this.DateAscendingMenuItem.CheckOnClick = true;
             this.DateAscendingMenuItem.Name = "DateAscendingMenuItem";
             this.DateAscendingMenuItem.Size = new System.Drawing.Size(242, 26);
-            this.DateAscendingMenuItem.Text = "Date (ascending";
+            this.DateAscendingMenuItem.Text = "Date (ascending)";
             this.DateAscendingMenuItem.CheckedChanged += new System.EventHandler(this.MenuItem_CheckedChanged);
             // 
             // NameDescendingMenuItem

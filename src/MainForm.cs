@@ -201,7 +201,12 @@ namespace StudyNotes
                     DataRow dr = dt.Rows.Find((long)tp.Tag);
                     if( dr != null )                    
                         dt.Rows.Remove(dr);
+                    // Under Mono removing a focused tab fails, and the tab that takes the removed
+                    // one's place is left hidden.
+                    MainTabControl.Focus();
                     MainTabControl.TabPages.Remove(tp);
+                    if (MainTabControl.SelectedTab != null)
+                        MainTabControl.SelectedTab.Show();
                     if (MainTabControl.TabPages.Count == 0)
                     {
                         EditMenuItem.Enabled = false;
@@ -219,7 +224,8 @@ namespace StudyNotes
         {
             if (dt != null)
             {
-                // clear all tabs.
+                // clear all tabs; focus leaves them first, as Mono fails on removing a focused tab.
+                MainTabControl.Focus();
                 MainTabControl.TabPages.Clear();
                 // display topics in sorted order.
                 DataView dv = dt.DefaultView;

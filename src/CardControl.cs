@@ -145,8 +145,8 @@ namespace StudyNotes
 
         /// <summary>
         /// Each step first offers to save pending edits, because loading the next card overwrites
-        /// both text boxes. Moving past the last row gives card_id 0 and a blank "Add" card, while
-        /// index keeps growing.
+        /// both text boxes. Moving past the last row gives card_id 0 and a blank "Add" card, where
+        /// index stops at the row count.
         /// </summary>
         public void NextCard()
         {
@@ -161,7 +161,8 @@ namespace StudyNotes
                     SaveButton_Click(null, null);
             }
 
-            index++;
+            if (index < dt.DefaultView.Count)
+                index++;
             DataView dv = dt.DefaultView;
             if (index < dv.Count)
                 card_id = (long)dv[index][0];
@@ -234,7 +235,8 @@ namespace StudyNotes
                     SaveButton_Click(null, null);
             }
 
-            index--;
+            if (index > -1)
+                index--;
 
             if (index > -1)
             {
@@ -525,6 +527,7 @@ namespace StudyNotes
                     MoveButton.Visible    = false;
                     CopyButton.Visible    = false;
                 }
+                SaveButton.Enabled = false;
             }
             else
                 MessageBox.Show("Remove attempt failed.", "Error",
@@ -552,8 +555,8 @@ namespace StudyNotes
         }
 
         /// <summary>
-        /// Returns true also when the dialog is cancelled, so a cancelled Move still goes on to
-        /// remove the card from this topic.
+        /// Returns true only when the card was copied, so a cancelled Move leaves the card in this
+        /// topic.
         /// </summary>
         private bool CopyCard()
         {
@@ -562,9 +565,9 @@ namespace StudyNotes
             SelectTopicForm stf = new SelectTopicForm(topic_id);
             if (stf.ShowDialog() == DialogResult.OK)
             {
-                // The top-level control must be MainForm, because the target topic's card set is
-                // fetched from it.
-                MainForm mf = (MainForm)TopLevelControl;
+                // The target topic's card set is fetched from the main window, found among the open
+                // forms, so a detached card copies too.
+                MainForm mf = (MainForm)Application.OpenForms["MainForm"];
                 CardSetControl csc = mf.GetCSC(stf.GetSelectedTopic());
 
                 if (NotesTextBox.Text.Length == 0)
@@ -578,8 +581,6 @@ namespace StudyNotes
                                     stf.GetSelectedTopic() + " failed.", "Error",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else
-                success = true;
 
             return success;
         }

@@ -161,9 +161,9 @@ namespace StudyNotes
                     SaveButton_Click(null, null);
             }
 
-            if (index < dt.DefaultView.Count)
-                index++;
             DataView dv = dt.DefaultView;
+            if (index < dv.Count)
+                index++;
             if (index < dv.Count)
                 card_id = (long)dv[index][0];
             else

@@ -602,14 +602,13 @@ namespace StudyNotes
 
         /// <summary>
         /// Edits arm Save asymmetrically: a new card needs a reference, so only reference changes
-        /// enable "Add", while an existing card enables "Revise" only on notes changes. Setting the
-        /// text from code fires these too, so a load done before SaveButton.Enabled = false would
-        /// leave Save armed.
+        /// enable "Add", while an existing card enables "Revise" on changes to either box. Setting
+        /// the text from code fires these too, so a load done before SaveButton.Enabled = false
+        /// would leave Save armed.
         /// </summary>
         private void ReferenceTextBox_TextChanged(object sender, EventArgs e)
         {
-            if (SaveButton.Text.Contains("Add"))
-                SaveButton.Enabled = true;
+            SaveButton.Enabled = true;
         }
 
         private void NotesTextBox_TextChanged(object sender, EventArgs e)

@@ -36,7 +36,7 @@ namespace StudyNotes.Tests
         }
 
         [Fact]
-        public void ReviseStoresTheChangedNotes()
+        public void ReviseStoresTheChangedNotesAndReference()
         {
             Ui.Fresh();
             long id = Ui.AddTopic("Physics", "a.pdf");
@@ -46,6 +46,10 @@ namespace StudyNotes.Tests
                 Ui.Type(card, "NotesTextBox", "revised");
                 Ui.Click(card, "SaveButton");
                 Assert.Equal("revised", Ui.Notes(id, "a.pdf"));
+
+                Ui.Type(card, "ReferenceTextBox", "b.pdf");
+                Ui.Click(card, "SaveButton");
+                Assert.Equal(new[] { "b.pdf" }, Ui.Cards(id));
             }
         }
 

@@ -80,6 +80,7 @@ namespace StudyNotes
                 else
                 {
                     SaveButton.Visible    = false;
+                    SaveButton.Enabled    = false;
                     RemoveButton.Enabled  = false;
                     RemoveButton.Visible  = false;
                     DetachButton.Visible  = false;
@@ -179,6 +180,7 @@ namespace StudyNotes
                     NotesTextBox.Text     = prop[1];
                     SaveButton.Text       = "Revise";
                     SaveButton.Enabled    = false;
+                    SaveButton.Visible    = true;
                     RemoveButton.Enabled  = true;
                     RemoveButton.Visible  = true;
                     DetachButton.Visible  = true;
@@ -194,6 +196,7 @@ namespace StudyNotes
                     ReferenceTextBox.Text = "";
                     NotesTextBox.Text     = "";
                     SaveButton.Visible    = false;
+                    SaveButton.Enabled    = false;
                     RemoveButton.Enabled  = false;
                     RemoveButton.Visible  = false;
                     DetachButton.Visible  = false;
@@ -210,6 +213,8 @@ namespace StudyNotes
                 NotesTextBox.Text     = "";
                 SaveButton.Text       = "Add";
                 SaveButton.Enabled    = false;
+                SaveButton.Visible    = true;
+                ErrorLabel.Visible    = false;
                 RemoveButton.Enabled  = false;
                 RemoveButton.Visible  = false;
                 DetachButton.Visible  = false;
@@ -251,6 +256,7 @@ namespace StudyNotes
                     NotesTextBox.Text     = prop[1];
                     SaveButton.Text       = "Revise";
                     SaveButton.Enabled    = false;
+                    SaveButton.Visible    = true;
                     RemoveButton.Enabled  = true;
                     RemoveButton.Visible  = true;
                     DetachButton.Visible  = true;
@@ -263,6 +269,7 @@ namespace StudyNotes
                     ReferenceTextBox.Text = "";
                     NotesTextBox.Text     = "";
                     SaveButton.Visible    = false;
+                    SaveButton.Enabled    = false;
                     RemoveButton.Enabled  = false;
                     RemoveButton.Visible  = false;
                     DetachButton.Visible  = false;
@@ -309,6 +316,7 @@ namespace StudyNotes
                     NotesTextBox.Text     = prop[1];
                     SaveButton.Text       = "Revise";
                     SaveButton.Enabled    = false;
+                    SaveButton.Visible    = true;
                     RemoveButton.Enabled  = true;
                     RemoveButton.Visible  = true;
                     DetachButton.Visible  = true;
@@ -322,6 +330,7 @@ namespace StudyNotes
                     ReferenceTextBox.Text = "";
                     NotesTextBox.Text     = "";
                     SaveButton.Visible    = false;
+                    SaveButton.Enabled    = false;
                     RemoveButton.Enabled  = false;
                     RemoveButton.Visible  = false;
                     DetachButton.Visible  = false;
@@ -338,6 +347,8 @@ namespace StudyNotes
                 NotesTextBox.Text     = "";
                 SaveButton.Text       = "Add";
                 SaveButton.Enabled    = false;
+                SaveButton.Visible    = true;
+                ErrorLabel.Visible    = false;
                 RemoveButton.Enabled  = false;
                 RemoveButton.Visible  = false;
                 DetachButton.Visible  = false;
@@ -494,6 +505,7 @@ namespace StudyNotes
                         ReferenceTextBox.Text = prop[0];
                         NotesTextBox.Text     = prop[1];
                         SaveButton.Text       = "Revise";
+                        SaveButton.Visible    = true;
                         RemoveButton.Enabled  = true;
                         RemoveButton.Visible  = true;
                         DetachButton.Visible  = true;
@@ -521,6 +533,8 @@ namespace StudyNotes
                     ReferenceTextBox.Text = "";
                     NotesTextBox.Text     = "";
                     SaveButton.Text       = "Add";
+                    SaveButton.Visible    = true;
+                    ErrorLabel.Visible    = false;
                     RemoveButton.Enabled  = false;
                     RemoveButton.Visible  = false;
                     DetachButton.Visible  = false;

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Data.SQLite;
 using System.Windows.Forms;
 using Xunit;
 
@@ -58,6 +59,34 @@ namespace StudyNotes.Tests
                 Ui.Click(csc, "NextButton");
                 Assert.Empty(d.Shown);
                 Assert.Equal("c.pdf", Ui.Text(Ui.Card(csc), "ReferenceTextBox"));
+            }
+        }
+
+        [Fact]
+        public void ACardThatFailsToReadLeavesTheNextCardsWorking()
+        {
+            Ui.Fresh();
+            long id = Ui.AddTopic("Physics", "a.pdf", "b.pdf");
+            using (MainForm mf = Ui.Start())
+            using (Dialogs d = new Dialogs())
+            {
+                CardSetControl csc = mf.GetCSC("Physics");
+                CardControl card = Ui.Card(csc);
+                // Another window of the program removes b.pdf behind this one's back.
+                using (SQLiteConnection connect = DataBase.GetInstance().Connection())
+                    new CardDAO().DeleteCard(connect, (long)Ui.Field<DataTable>(csc, "dt").Rows[1][0], id);
+                Ui.Click(csc, "NextButton");
+                Assert.True(Ui.Field<Label>(card, "ErrorLabel").Visible);
+
+                Ui.Click(csc, "NextButton");
+                Assert.Equal("Add", Ui.Field<Button>(card, "SaveButton").Text);
+                Assert.True(Ui.Field<Button>(card, "SaveButton").Visible);
+                Assert.False(Ui.Field<Label>(card, "ErrorLabel").Visible);
+                Ui.Click(csc, "PreviousButton");
+                Ui.Click(csc, "PreviousButton");
+                Assert.Equal("a.pdf", Ui.Text(card, "ReferenceTextBox"));
+                Assert.True(Ui.Field<Button>(card, "SaveButton").Visible);
+                Assert.Empty(d.Shown);
             }
         }
 

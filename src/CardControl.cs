@@ -404,14 +404,16 @@ namespace StudyNotes
                 }
                 else
                 {
-                    // This assumes the card still reads back as two strings; unlike the other
-                    // reads, prop is not checked for null or length before indexing.
+                    // A card that no longer reads back as two strings, such as one removed in
+                    // another window, is not written and gives a write error.
                     string[] prop = cdao.CardInfo(connect, card_id);
 
                     // Both fields are written only when both differ; otherwise a null argument
                     // leaves that field as stored, and when only the notes differ, or neither
                     // does, the reference is passed as null.
-                    if (!ReferenceTextBox.Text.Equals(prop[0]) &&
+                    if (prop == null || prop.Length != 2)
+                        success = false;
+                    else if (!ReferenceTextBox.Text.Equals(prop[0]) &&
                         !NotesTextBox.Text.Equals(prop[1]))
                         success = cdao.UpdateCard(connect, card_id, ReferenceTextBox.Text, NotesTextBox.Text);
                     else

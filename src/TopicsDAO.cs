@@ -243,9 +243,11 @@ namespace StudyNotes
         public bool RemoveTopic(SQLiteConnection connect, long topicid)
         {
             SQLiteCommand cmd;
+            SQLiteTransaction trans = null;
             bool success = false;
             try
             {
+                trans = connect.BeginTransaction();
                 cmd = connect.CreateCommand();
 
                 cmd.CommandText = "DELETE FROM Topics WHERE ROWID=@id";
@@ -257,14 +259,21 @@ namespace StudyNotes
                 {
                     CardDAO cdao = new CardDAO();
 
-                    // The topic row is deleted before its cards. If card deletion throws, the
-                    // method returns false even though the topic is already gone.
+                    // The topic row is deleted before its cards, in one transaction: if card
+                    // deletion throws, the topic stays and the method returns false.
                     cdao.DeleteCards(connect, topicid);
 
                     success = true;
                 }
+                trans.Commit();
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                // Disposing an uncommitted transaction rolls it back.
+                success = false;
+                if (trans != null)
+                    trans.Dispose();
+            }
 
             return success;
         }

@@ -461,6 +461,7 @@ namespace StudyNotes
                     proc.Start();
                 }
                 catch (Exception) { }
+                proc.Dispose();
             }
         }
 
@@ -643,6 +644,8 @@ namespace StudyNotes
             {
                 components.Dispose();
             }
+            if (disposing && connect != null)
+                connect.Close();
             base.Dispose(disposing);
         }
 

@@ -93,6 +93,8 @@ namespace StudyNotes
             {
                 components.Dispose();
             }
+            if (disposing && connect != null)
+                connect.Close();
             base.Dispose(disposing);
         }
 

@@ -35,6 +35,7 @@ namespace StudyNotes
                 tdao.CreateTable(connect);
                 CardDAO cdao = new CardDAO();
                 cdao.CreateTable(connect);               
+                connect.Close();
             }                      
         }
 

@@ -205,6 +205,7 @@ namespace StudyNotes
                     // one's place is left hidden.
                     MainTabControl.Focus();
                     MainTabControl.TabPages.Remove(tp);
+                    tp.Dispose();
                     if (MainTabControl.SelectedTab != null)
                         MainTabControl.SelectedTab.Show();
                     if (MainTabControl.TabPages.Count == 0)
@@ -217,8 +218,8 @@ namespace StudyNotes
         }
 
         /// <summary>
-        /// Clears and rebuilds every tab, so each call makes new CardSetControl instances. An empty
-        /// sort string keeps the table's own row order.
+        /// Clears and rebuilds every tab, so each call disposes the old CardSetControl instances and
+        /// makes new ones. An empty sort string keeps the table's own row order.
         /// </summary>
         private void DisplayTopics(string sort)
         {
@@ -226,7 +227,10 @@ namespace StudyNotes
             {
                 // clear all tabs; focus leaves them first, as Mono fails on removing a focused tab.
                 MainTabControl.Focus();
+                List<TabPage> old = MainTabControl.TabPages.Cast<TabPage>().ToList();
                 MainTabControl.TabPages.Clear();
+                foreach (TabPage page in old)
+                    page.Dispose();
                 // display topics in sorted order.
                 DataView dv = dt.DefaultView;
                 dv.Sort = sort;         

@@ -644,7 +644,7 @@ namespace StudyNotes
             {
                 components.Dispose();
             }
-            if (disposing && connect != null)
+            if (disposing)
                 connect.Close();
             base.Dispose(disposing);
         }

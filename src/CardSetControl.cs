@@ -93,7 +93,7 @@ namespace StudyNotes
             {
                 components.Dispose();
             }
-            if (disposing && connect != null)
+            if (disposing)
                 connect.Close();
             base.Dispose(disposing);
         }

@@ -109,22 +109,21 @@ namespace StudyNotes
             if (cf.ShowDialog() == DialogResult.OK)
             {
                 // check for a duplicate entry.
-                bool duplicate = true;
+                bool unique = true;
                 // Names are compared with the current tab captions, so the match is exact and
                 // case-sensitive.
                 for( int i = 0; i < MainTabControl.TabCount; i++ )
                 {
                     if( MainTabControl.TabPages[i].Text == cf.TopicName() )
                     {
-                        // The flag is true when the name is free, so false here marks a clash.
-                        duplicate = false;
+                        unique = false;
                         MessageBox.Show("Duplicates existing topic name.", "Error",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         break;
                     }
                 }
                 // add new topic to topic table.
-                if( duplicate == true )
+                if( unique == true )
                 {                    
                     long _id = tdao.Add(connect, cf.TopicName());
                     if (_id > 0)
@@ -353,19 +352,19 @@ namespace StudyNotes
             if (cf.ShowDialog() == DialogResult.OK)
             {
                 // check for a duplicate entry.
-                bool duplicate = true;
+                bool unique = true;
                 for (int i = 0; i < MainTabControl.TabCount; i++)
                 {
                     if (MainTabControl.TabPages[i].Text == cf.TopicName())
                     {
-                        duplicate = false;
+                        unique = false;
                         MessageBox.Show("Duplicates existing topic name.", "Error",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         break;
                     }
                 }
                 // modify topic table record.
-                if (duplicate == true)
+                if (unique == true)
                 {
                     // Tag and SelectedTab are read before DisplayTopics rebuilds the tabs, because
                     // the rebuild replaces every TabPage.

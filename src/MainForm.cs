@@ -38,7 +38,7 @@ namespace StudyNotes
             // other value falls back to the default order with an empty sort string.
             if( sortSchema == "DEFAULT" )
             {
-                sortStr = "";
+                sortStr = TopicsDAO.DEFAULT;
                 DefaultMenuItem.Checked = true;
                 DateDescendingMenuItem.Checked = false;
                 DateAscendingMenuItem.Checked = false;
@@ -47,7 +47,7 @@ namespace StudyNotes
             }
             else if( sortSchema == "DATE_DSC" )
             {
-                sortStr = "ticks DESC";
+                sortStr = TopicsDAO.DATE_DSC;
                 DefaultMenuItem.Checked = false;
                 DateDescendingMenuItem.Checked = true;
                 DateAscendingMenuItem.Checked = false;
@@ -56,7 +56,7 @@ namespace StudyNotes
             }
             else if( sortSchema == "DATE_ASC" )
             {
-                sortStr = "ticks ASC";
+                sortStr = TopicsDAO.DATE_ASC;
                 DefaultMenuItem.Checked = false;
                 DateDescendingMenuItem.Checked = false;
                 DateAscendingMenuItem.Checked = true;
@@ -65,7 +65,7 @@ namespace StudyNotes
             }
             else if( sortSchema == "NAME_DSC" )
             {
-                sortStr = "name DESC";
+                sortStr = TopicsDAO.NAME_DSC;
                 DefaultMenuItem.Checked = false;
                 DateDescendingMenuItem.Checked = false;
                 DateAscendingMenuItem.Checked = false;
@@ -74,7 +74,7 @@ namespace StudyNotes
             } 
             else if( sortSchema == "NAME_ASC" )
             {
-                sortStr = "name ASC";
+                sortStr = TopicsDAO.NAME_ASC;
                 DefaultMenuItem.Checked = false;
                 DateDescendingMenuItem.Checked = false;
                 DateAscendingMenuItem.Checked = false;
@@ -83,7 +83,7 @@ namespace StudyNotes
             }
             else
             {
-                sortStr = "";
+                sortStr = TopicsDAO.DEFAULT;
                 DefaultMenuItem.Checked = true;
                 DateDescendingMenuItem.Checked = false;
                 DateAscendingMenuItem.Checked = false;
@@ -142,17 +142,17 @@ namespace StudyNotes
                         // The sort string is taken from whichever order item is checked, the same
                         // mapping used in the constructor and in MenuItem_CheckedChanged.
                         if (DefaultMenuItem.Checked == true)
-                            sortStr = "";
+                            sortStr = TopicsDAO.DEFAULT;
                         else if (DateDescendingMenuItem.Checked == true)
-                            sortStr = "ticks DESC";
+                            sortStr = TopicsDAO.DATE_DSC;
                         else if (DateAscendingMenuItem.Checked == true)
-                            sortStr = "ticks ASC";
+                            sortStr = TopicsDAO.DATE_ASC;
                         else if (NameDescendingMenuItem.Checked == true)
-                            sortStr = "name DESC";
+                            sortStr = TopicsDAO.NAME_DSC;
                         else if (NameAscendingMenuItem.Checked == true)
-                            sortStr = "name ASC";
+                            sortStr = TopicsDAO.NAME_ASC;
                         else
-                            sortStr = "";
+                            sortStr = TopicsDAO.DEFAULT;
                         // display topics tabs.
                         DisplayTopics(sortStr);
                         EditMenuItem.Enabled = true;
@@ -262,7 +262,7 @@ namespace StudyNotes
                     // saved as DEFAULT when the form closes.
                     if( mi.Equals(DefaultMenuItem) )
                     {
-                        sortStr = "";
+                        sortStr = TopicsDAO.DEFAULT;
                         DateDescendingMenuItem.Checked = false;
                         DateAscendingMenuItem.Checked = false;
                         NameDescendingMenuItem.Checked = false;
@@ -270,7 +270,7 @@ namespace StudyNotes
                     }
                     else if (mi.Equals(DateDescendingMenuItem))
                     {
-                        sortStr = "ticks DESC";
+                        sortStr = TopicsDAO.DATE_DSC;
                         DefaultMenuItem.Checked = false;
                         DateAscendingMenuItem.Checked = false;
                         NameDescendingMenuItem.Checked = false;
@@ -278,7 +278,7 @@ namespace StudyNotes
                     }
                     else if (mi.Equals(DateAscendingMenuItem))
                     {
-                        sortStr = "ticks ASC";
+                        sortStr = TopicsDAO.DATE_ASC;
                         DefaultMenuItem.Checked = false;
                         DateDescendingMenuItem.Checked = false;
                         NameDescendingMenuItem.Checked = false;
@@ -286,7 +286,7 @@ namespace StudyNotes
                     }
                     else if (mi.Equals(NameDescendingMenuItem))
                     {
-                        sortStr = "name DESC";
+                        sortStr = TopicsDAO.NAME_DSC;
                         DefaultMenuItem.Checked = false;
                         DateDescendingMenuItem.Checked = false;
                         DateAscendingMenuItem.Checked = false;
@@ -294,7 +294,7 @@ namespace StudyNotes
                     }
                     else if (mi.Equals(NameAscendingMenuItem))
                     {
-                        sortStr = "name ASC";
+                        sortStr = TopicsDAO.NAME_ASC;
                         DefaultMenuItem.Checked = false;
                         DateDescendingMenuItem.Checked = false;
                         DateAscendingMenuItem.Checked = false;
@@ -302,7 +302,7 @@ namespace StudyNotes
                     }
                     else
                     {
-                        sortStr = "";
+                        sortStr = TopicsDAO.DEFAULT;
                         DateDescendingMenuItem.Checked = false;
                         DateAscendingMenuItem.Checked = false;
                         NameDescendingMenuItem.Checked = false;
@@ -375,19 +375,19 @@ namespace StudyNotes
                         if( dr != null )
                             dr[1] = cf.TopicName();
                         // find active sort schema.
-                        string sortStr = "";
+                        string sortStr = TopicsDAO.DEFAULT;
                         if (DefaultMenuItem.Checked == true)
-                            sortStr = "";
+                            sortStr = TopicsDAO.DEFAULT;
                         else if (DateDescendingMenuItem.Checked == true)
-                            sortStr = "ticks DESC";
+                            sortStr = TopicsDAO.DATE_DSC;
                         else if (DateAscendingMenuItem.Checked == true)
-                            sortStr = "ticks ASC";
+                            sortStr = TopicsDAO.DATE_ASC;
                         else if (NameDescendingMenuItem.Checked == true)
-                            sortStr = "name DESC";
+                            sortStr = TopicsDAO.NAME_DSC;
                         else if (NameAscendingMenuItem.Checked == true)
-                            sortStr = "name ASC";
+                            sortStr = TopicsDAO.NAME_ASC;
                         else
-                            sortStr = "";
+                            sortStr = TopicsDAO.DEFAULT;
                         // display sorted topics.
                         DisplayTopics(sortStr);
                         RemoveMenuItem.Enabled = true;

@@ -238,7 +238,7 @@ namespace StudyNotes
                     // Column 1 is the name and column 0 is the id, as in the row built in
                     // AddTopicMenuItem_Click.
                     TabPage tp = new TabPage((string)dv[i][1]);
-                    tp.Tag = (long)dv[i][0];
+                    tp.Tag = dv[i][0];
                     CardSetControl csc = 
                         new CardSetControl((long)dv[i][0]);            
                     tp.Controls.Add(csc);
